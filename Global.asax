@@ -1,0 +1,1 @@
+<%@ Application Inherits="FirstGrid.MvcApplication" Language="C#" %>

@@ -15,5 +15,7 @@ check() { # name, pattern that the pages must match with their lines joined, pat
   done
   passed=$((passed + 1))
 }
+check "grid of people ordered by No, with gender names" \
+  '<td>Jones</td>.*<td>Male</td>.*<td>Smith</td>.*<td>Female</td>.*<td>Samuelson</td>.*<td>Female</td>' / /Home/Index
 echo "$passed passed, $failed failed"
 [ "$failed" -eq 0 ]

@@ -17,5 +17,7 @@ check() { # name, pattern that the pages must match with their lines joined, pat
 }
 check "grid of people ordered by No, with gender names" \
   '<td>Jones</td>.*<td>Male</td>.*<td>Smith</td>.*<td>Female</td>.*<td>Samuelson</td>.*<td>Female</td>' / /Home/Index
+check "about page with its message" 'Your application description page\.' /Home/About
+check "contact page with its message" 'Your contact page\.' /Home/Contact
 echo "$passed passed, $failed failed"
 [ "$failed" -eq 0 ]
